@@ -23,7 +23,7 @@ public class FCharacterList : MonoBehaviour {
     {
         charList.Add(character1);
         charList.Add(character2);
-        charList.Add(character2);
+        charList.Add(character3);
         charList.Add(character4);
         charList.Add(character5);
         charList.Add(character6);

@@ -47,7 +47,7 @@ public class FSpawner : MonoBehaviour
         CCAppController.Ftimeover = false;
         charList.Add(character1);
         charList.Add(character2);
-        charList.Add(character2);
+        charList.Add(character3);
         charList.Add(character4);
         charList.Add(character5);
         charList.Add(character6);

@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.HideInInspector.
+namespace UnityEngine
+{
+    public class HideInInspector : System.Attribute
+    {
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for UnityEngine.KeyCode: the keys that src/ reads.
+namespace UnityEngine
+{
+    public enum KeyCode
+    {
+        Escape = 27
+    }
+}

@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+// Part D: the F mini-game, tap the odd tile.
+public class OddOneTests
+{
+	static GameObject Tile(string name, bool odd)
+	{
+		GameObject tile = Engine.Prefab(name);
+		tile.AddComponent<FSpriteClick>().isOdd = odd;
+		tile.AddComponent<AudioSource>().clip = new AudioClip();
+		tile.AddComponent<BoxCollider2D>();
+		GameObject marker = Engine.Prefab("marker");
+		marker.SetActive(false);
+		marker.transform.parent = tile.transform;
+		return tile;
+	}
+
+	static FSpawner Round(float seconds, string savedScene)
+	{
+		Scene.Begin(3);
+		DProjectManager.loadSceneName = savedScene;
+		PlayerPrefs.SetInt("FHighScore", 5);
+		FSpawner spawner = Scene.Hidden("spawner").AddComponent<FSpawner>();
+		FCharacterList list = Scene.Add<FCharacterList>("list");
+		for (int i = 1; i <= 10; i++)
+		{
+			GameObject[] pair = { Tile("tile", false), Tile("odd", true) };
+			typeof(FSpawner).GetField("character" + i).SetValue(spawner, pair);
+			typeof(FCharacterList).GetField("character" + i).SetValue(list, pair);
+		}
+		FTimer timer = Scene.Hidden("timer").AddComponent<FTimer>();
+		timer.timer = seconds;
+		timer.gameObject.AddComponent<FHighScore>();
+		timer.timeOver = Scene.Hidden("timeOver");
+		timer.timeOver.AddComponent<BoxCollider2D>();
+		timer.timeOver.AddComponent<FRestart>();
+		timer.timeOver.AddComponent<FFinalScore>();
+		timer.timeOver.AddComponent<FFinalHighScore>();
+		Scene.Add("AdCallerCMain").AddComponent<ChartBoostGeneric>().enabled = false;
+		Scene.Add("count").AddComponent<FGamePlayCount>();
+		FBackgroundChange background = Scene.Add<FBackgroundChange>("background");
+		background.backgrounds = new Sprite[] { new Sprite(), new Sprite() };
+		FPlay play = Scene.Add<FPlay>("play", 0, -4, Scene.Add("menu"));
+		play.plays = new GameObject[] { spawner.gameObject, timer.gameObject };
+		Scene.Open();
+		Scene.Tap(play);
+		return spawner;
+	}
+
+	static FSpriteClick Find(string name)
+	{
+		return GameObject.Find(name + "(Clone)").GetComponent<FSpriteClick>();
+	}
+
+	[Fact]
+	public void OddTapsScoreWhileTheGridGrowsUntilTimeOver()
+	{
+		FSpawner spawner = Round(8, "LabourRoom");
+		Assert.Contains(GameObject.Find("background").GetComponent<SpriteRenderer>().sprite,
+			GameObject.Find("background").GetComponent<FBackgroundChange>().backgrounds);
+		Assert.Same(spawner.character3, spawner.charList[2]);
+		Assert.Same(spawner.character3, FCharacterList.charList[FCharacterList.charList.Count - 8]);
+		List<int> grids = new List<int>();
+		for (int i = 0; i < 9; i++)
+		{
+			grids.Add(Scene.Count<FSpriteClick>());
+			FSpriteClick odd = Find("odd");
+			Scene.Tap(odd);
+			Assert.True(odd.transform.GetChild(0).gameObject.activeSelf);
+			Engine.Run(0.5f);
+		}
+		grids.Add(Scene.Count<FSpriteClick>());
+		Assert.Equal(new int[] { 4, 4, 6, 6, 9, 9, 12, 12, 16, 16 }, grids);
+		Scene.Tap(Find("tile"));
+		Engine.Run(0.5f);
+		Assert.Equal(9, CCAppController.Fscore);
+		Assert.Equal(10, CCAppController.FnoOfGames);
+		Assert.Contains("Score : 9", Engine.Labels);
+		Engine.Run(3);
+		Assert.Equal(0, Scene.Count<FSpriteClick>());
+		Assert.Equal(9, PlayerPrefs.GetInt("FHighScore"));
+		Assert.Equal("LabourRoom", Application.loadedLevelName);
+		Assert.False(CCAppController.Ftimeover);
+	}
+
+	[Fact]
+	public void GameOverKeepsTheHigherScoreAndATapReturnsToSelection()
+	{
+		Round(0.03f, "LabourRoom");
+		Assert.Equal(5, CCAppController.Fhighscore);
+		CCAppController.Fscore = 3;
+		GameObject timeOver = GameObject.Find("timer").GetComponent<FTimer>().timeOver;
+		ChartBoostGeneric ad = GameObject.Find("AdCallerCMain").GetComponent<ChartBoostGeneric>();
+		Engine.Step();
+		Assert.True(timeOver.activeSelf);
+		Input.Press(Camera.main.WorldToScreenPoint(timeOver.transform.position));
+		Engine.Step();
+		Assert.Equal(5, PlayerPrefs.GetInt("FHighScore"));
+		Assert.True(ad.enabled);
+		Assert.Equal(new string[] { "3", "5" }, Engine.Labels.FindAll(delegate(string label) { return label != "00"; }));
+		Assert.Equal(2, Application.loadedLevel);
+	}
+}
