@@ -40,6 +40,29 @@ public class Program
 		Engine.Run(0.5f);
 	}
 
+	// The round's objects as its scene holds them, under the scene's inactive root; returns the play button.
+	public static GameObject Round(GameObject scene, float seconds)
+	{
+		FSpawner spawner = Add("spawner", scene, false).AddComponent<FSpawner>();
+		for (int i = 1; i <= 10; i++)
+			typeof(FSpawner).GetField("character" + i).SetValue(spawner, new GameObject[] { Tile(false), Tile(true) });
+		FTimer timer = Add("timer", scene, false).AddComponent<FTimer>();
+		timer.timer = seconds;
+		timer.gameObject.AddComponent<FHighScore>();
+		timer.timeOver = Add("timeOver", scene, false);
+		timer.timeOver.AddComponent<BoxCollider2D>();
+		timer.timeOver.AddComponent<FRestart>();
+		timer.timeOver.AddComponent<FFinalScore>();
+		timer.timeOver.AddComponent<FFinalHighScore>();
+		Add("AdCallerCMain", scene, true).AddComponent<ChartBoostGeneric>().enabled = false;
+		Add("count", scene, true).AddComponent<FGamePlayCount>();
+		GameObject play = Add("play", Add("menu", scene, true), true);
+		play.transform.position = new Vector3(0, -4, 0);
+		play.AddComponent<BoxCollider2D>();
+		play.AddComponent<FPlay>().plays = new GameObject[] { spawner.gameObject, timer.gameObject };
+		return play;
+	}
+
 	public static void Main()
 	{
 		Engine.Scenes.AddRange(new string[] { "Splash", "MainMenu", "CharacterSelection", "CMainScene", "LabourRoom" });
@@ -54,23 +77,7 @@ public class Program
 		camera.transform.position = new Vector3(0, 0, -10);
 		camera.AddComponent<Camera>();
 		camera.AddComponent<MultiRes>();
-		FSpawner spawner = Add("spawner", scene, false).AddComponent<FSpawner>();
-		for (int i = 1; i <= 10; i++)
-			typeof(FSpawner).GetField("character" + i).SetValue(spawner, new GameObject[] { Tile(false), Tile(true) });
-		FTimer timer = Add("timer", scene, false).AddComponent<FTimer>();
-		timer.timer = 10;
-		timer.gameObject.AddComponent<FHighScore>();
-		timer.timeOver = Add("timeOver", scene, false);
-		timer.timeOver.AddComponent<BoxCollider2D>();
-		timer.timeOver.AddComponent<FRestart>();
-		timer.timeOver.AddComponent<FFinalScore>();
-		timer.timeOver.AddComponent<FFinalHighScore>();
-		Add("AdCallerCMain", scene, true).AddComponent<ChartBoostGeneric>().enabled = false;
-		Add("count", scene, true).AddComponent<FGamePlayCount>();
-		GameObject play = Add("play", Add("menu", scene, true), true);
-		play.transform.position = new Vector3(0, -4, 0);
-		play.AddComponent<BoxCollider2D>();
-		play.AddComponent<FPlay>().plays = new GameObject[] { spawner.gameObject, timer.gameObject };
+		Round(scene, 10);
 		scene.SetActive(true);
 		Engine.Step();
 

@@ -136,15 +136,24 @@ public class MiniGameTests
 		Engine.Run(1);
 		int shown = System.Array.FindIndex(bucket.objects, delegate(GameObject item) { return item.activeSelf; });
 		Assert.InRange(shown, 0, 2);
-		Scene.Tap(bucket.objects[shown].GetComponent<CHitting>());
-		Assert.Equal(new int[] { 5, 20, 0 }[shown], CCAppController.Cscore);
+		for (int i = 0; i < 3; i++)
+		{
+			foreach (GameObject item in bucket.objects)
+				item.SetActive(false);
+			bucket.objects[i].SetActive(true);
+			float left = timer.timer;
+			Scene.Tap(bucket.objects[i].GetComponent<CHitting>());
+			Scene.Tap(bucket.objects[i].GetComponent<CHitting>());
+			Assert.Equal(new int[] { 5, 25, 25 }[i], CCAppController.Cscore);
+			Assert.Equal(i == 2, timer.timer > left);
+		}
 		Assert.Contains("Scale", bucket.parent.GetComponent<Animator>().triggers);
-		Assert.True(timer.timer > (shown == 2 ? 3.5f : 1.5f));
-		Assert.Contains("Score : " + CCAppController.Cscore, Engine.Labels);
+		Assert.Contains("Score : 25", Engine.Labels);
 		Assert.Contains("0" + (int)timer.timer, Engine.Labels);
-		GameObject.Find("scoreAnim(Clone)").SendMessage("Destroy");
+		GameObject scoreAnim = GameObject.Find("scoreAnim(Clone)");
+		scoreAnim.SendMessage("Destroy");
 		Engine.Step();
-		Assert.Null(GameObject.Find("scoreAnim(Clone)"));
+		Assert.True(scoreAnim == null);
 		Scene.Tap(special.objects[3].GetComponent<CHitting>());
 		Assert.Equal(0, CCAppController.Cscore);
 		Assert.True(DProjectManager.isReplay);

@@ -5,47 +5,20 @@ using Xunit;
 // Part D: the F mini-game, tap the odd tile.
 public class OddOneTests
 {
-	static GameObject Tile(string name, bool odd)
-	{
-		GameObject tile = Engine.Prefab(name);
-		tile.AddComponent<FSpriteClick>().isOdd = odd;
-		tile.AddComponent<AudioSource>().clip = new AudioClip();
-		tile.AddComponent<BoxCollider2D>();
-		GameObject marker = Engine.Prefab("marker");
-		marker.SetActive(false);
-		marker.transform.parent = tile.transform;
-		return tile;
-	}
-
 	static FSpawner Round(float seconds, string savedScene)
 	{
 		Scene.Begin(3);
 		DProjectManager.loadSceneName = savedScene;
 		PlayerPrefs.SetInt("FHighScore", 5);
-		FSpawner spawner = Scene.Hidden("spawner").AddComponent<FSpawner>();
+		GameObject play = Program.Round(Scene.Root, seconds);
+		FSpawner spawner = play.GetComponent<FPlay>().plays[0].GetComponent<FSpawner>();
 		FCharacterList list = Scene.Add<FCharacterList>("list");
 		for (int i = 1; i <= 10; i++)
-		{
-			GameObject[] pair = { Tile("tile", false), Tile("odd", true) };
-			typeof(FSpawner).GetField("character" + i).SetValue(spawner, pair);
-			typeof(FCharacterList).GetField("character" + i).SetValue(list, pair);
-		}
-		FTimer timer = Scene.Hidden("timer").AddComponent<FTimer>();
-		timer.timer = seconds;
-		timer.gameObject.AddComponent<FHighScore>();
-		timer.timeOver = Scene.Hidden("timeOver");
-		timer.timeOver.AddComponent<BoxCollider2D>();
-		timer.timeOver.AddComponent<FRestart>();
-		timer.timeOver.AddComponent<FFinalScore>();
-		timer.timeOver.AddComponent<FFinalHighScore>();
-		Scene.Add("AdCallerCMain").AddComponent<ChartBoostGeneric>().enabled = false;
-		Scene.Add("count").AddComponent<FGamePlayCount>();
+			typeof(FCharacterList).GetField("character" + i).SetValue(list, typeof(FSpawner).GetField("character" + i).GetValue(spawner));
 		FBackgroundChange background = Scene.Add<FBackgroundChange>("background");
 		background.backgrounds = new Sprite[] { new Sprite(), new Sprite() };
-		FPlay play = Scene.Add<FPlay>("play", 0, -4, Scene.Add("menu"));
-		play.plays = new GameObject[] { spawner.gameObject, timer.gameObject };
 		Scene.Open();
-		Scene.Tap(play);
+		Scene.Tap(play.transform);
 		return spawner;
 	}
 

@@ -357,7 +357,7 @@ namespace UnityEngine
                 return info;
             for (Type t = type; info == null && t != typeof(Behaviour); t = t.BaseType)
                 foreach (MethodInfo candidate in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (candidate.Name == method && candidate.GetParameters().Length <= 1 && !candidate.IsGenericMethod)
+                    if (info == null && candidate.Name == method && candidate.GetParameters().Length <= 1 && !candidate.IsGenericMethod)
                         info = candidate;
             methods[key] = info;
             return info;

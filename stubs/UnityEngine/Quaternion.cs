@@ -3,11 +3,9 @@ namespace UnityEngine
 {
     public struct Quaternion
     {
-        public float x, y, z, w;
-
         public static Quaternion identity
         {
-            get { Quaternion q = new Quaternion(); q.w = 1; return q; }
+            get { return new Quaternion(); }
         }
     }
 }
