@@ -25,7 +25,7 @@ public class Program
 		return gameObject;
 	}
 
-	static int Tiles()
+	public static int Tiles()
 	{
 		int count = 0;
 		foreach (GameObject gameObject in Engine.Objects)

@@ -38,13 +38,13 @@ public class OddOneTests
 		List<int> grids = new List<int>();
 		for (int i = 0; i < 9; i++)
 		{
-			grids.Add(Scene.Count<FSpriteClick>());
+			grids.Add(Program.Tiles());
 			FSpriteClick odd = Find("odd");
 			Scene.Tap(odd);
 			Assert.True(odd.transform.GetChild(0).gameObject.activeSelf);
 			Engine.Run(0.5f);
 		}
-		grids.Add(Scene.Count<FSpriteClick>());
+		grids.Add(Program.Tiles());
 		Assert.Equal(new int[] { 4, 4, 6, 6, 9, 9, 12, 12, 16, 16 }, grids);
 		Scene.Tap(Find("tile"));
 		Engine.Run(0.5f);
@@ -52,7 +52,7 @@ public class OddOneTests
 		Assert.Equal(10, CCAppController.FnoOfGames);
 		Assert.Contains("Score : 9", Engine.Labels);
 		Engine.Run(3);
-		Assert.Equal(0, Scene.Count<FSpriteClick>());
+		Assert.Equal(0, Program.Tiles());
 		Assert.Equal(9, PlayerPrefs.GetInt("FHighScore"));
 		Assert.Equal("LabourRoom", Application.loadedLevelName);
 		Assert.False(CCAppController.Ftimeover);

@@ -155,13 +155,4 @@ public static class Scene
 	{
 		return ProjectManager.MFX.sources[(int)sound].isPlaying;
 	}
-
-	public static int Count<T>()
-	{
-		int count = 0;
-		foreach (GameObject gameObject in Engine.Objects)
-			if (gameObject.GetComponent<T>() != null)
-				count++;
-		return count;
-	}
 }

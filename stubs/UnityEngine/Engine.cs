@@ -32,9 +32,7 @@ namespace UnityEngine
 
         public static void Reset()
         {
-            foreach (GameObject gameObject in Objects.ToArray())
-                if ((object)gameObject.transform.parentT == null)
-                    Remove(gameObject);
+            RemoveRoots(true);
             Objects.Clear();
             Scenes.Clear();
             SceneBuilders.Clear();
@@ -148,15 +146,21 @@ namespace UnityEngine
         {
             string name = loading;
             loading = null;
-            foreach (GameObject gameObject in Objects.ToArray())
-                if ((object)gameObject.transform.parentT == null && !gameObject.keep)
-                    Remove(gameObject);
+            RemoveRoots(false);
             Application.loadedLevel = Scenes.IndexOf(name);
             Application.loadedLevelName = name;
             Console.WriteLine("Loaded scene " + name);
             Action build;
             if (SceneBuilders.TryGetValue(name, out build))
                 build();
+        }
+
+        // Every top object with its children; a load spares those kept by DontDestroyOnLoad.
+        static void RemoveRoots(bool kept)
+        {
+            foreach (GameObject gameObject in Objects.ToArray())
+                if ((object)gameObject.transform.parentT == null && (kept || !gameObject.keep))
+                    Remove(gameObject);
         }
 
         static void Remove(Object gone)
