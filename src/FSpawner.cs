@@ -45,6 +45,8 @@ public class FSpawner : MonoBehaviour
     {
         position = new Vector3(0, 0, 0);
         CCAppController.Ftimeover = false;
+        CCAppController.Fscore = 0;
+        FSpriteClick.isClicked = false;
         charList.Add(character1);
         charList.Add(character2);
         charList.Add(character3);

@@ -14,10 +14,10 @@ public class Sucking_script_f : MonoBehaviour {
     public GameObject nextPacket;
     public GameObject CurrentPacket;
     /// <summary>
-    /// Per instance, unlike the stitches count, so this instance alone must see all four blood
-    /// hits.
+    /// Shared by every blood spot's instance, as the stitches count is, so one hit on each of the
+    /// four spots ends the step.
     /// </summary>
-    int count = 0;
+    static int count = 0;
 	// Use this for initialization
 	void Start () {
 	

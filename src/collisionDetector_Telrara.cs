@@ -6,17 +6,12 @@ public class collisionDetector_Telrara : MonoBehaviour {
     void OnTriggerEnter2D(Collider2D other)
     {
         ProjectManager.PlaySound(SoundName.dragdrop, false, 0);
-        // Both chains run on every hit. "ouch" gives Ouch then Smile, "MouthOpen" gives Smile then
-        // MouthOpen, and any other msg gives Smile twice.
+        // "ouch" gives Ouch, "MouthOpen" gives MouthOpen, and any other msg gives Smile.
         if (msg == "ouch")
         {
             ProjectManager.LipsChanges(LipAnim.Ouch, waitTime);
         }            
-        else
-        {
-            ProjectManager.LipsChanges(LipAnim.Smile, waitTime);
-        }
-        if (msg == "MouthOpen")
+        else if (msg == "MouthOpen")
         {
             ProjectManager.LipsChanges(LipAnim.MouthOpen, waitTime);
         }

@@ -31,6 +31,9 @@ public class AdTests
 			NexTObjectToActivate task = Scene.Add<NexTObjectToActivate>("task", 2, 2);
 			task.NextObject = Scene.Hidden("next");
 			tk2dButton button = Locked("scissors", "NextObjectActivateCall", task.gameObject);
+			tk2dButton pad = Locked("pad", "EnableDragableCollider", null);
+			pad.targetObject = pad.gameObject;
+			pad.transform.position = new Vector3(2, -2, 0);
 			Scene.Open();
 			if (visit == 0)
 			{
@@ -38,6 +41,10 @@ public class AdTests
 				Scene.Tap(button);
 				Assert.Equal(1, PlayerPrefs.GetInt("scissors"));
 			}
+			Scene.Tap(pad);
+			Assert.Null(pad.GetComponent<tk2dButton>());
+			Engine.Run(1);
+			Assert.Equal(0.83f, pad.GetComponent<BoxCollider2D>().size.y);
 			Assert.Null(GameObject.Find("video icon"));
 			Assert.Same(task.gameObject, button.targetObject);
 			Scene.Tap(button);
@@ -50,8 +57,6 @@ public class AdTests
 	{
 		Scene.Begin(4);
 		Ads();
-		tk2dButton pad = Locked("pad", "EnableDragableCollider", null);
-		pad.gameObject.AddComponent<BoxCollider>();
 		GameObject uiButton = Scene.Add("ultrasoundButton");
 		uiButton.AddComponent<Button>();
 		WatchVideoHandlerForUIButton uiLock = Scene.Add<WatchVideoHandlerForUIButton>("uiLock", 0, 0, uiButton);
@@ -66,12 +71,6 @@ public class AdTests
 		toolLock.videoButton = video.gameObject;
 		Scene.Open();
 		Assert.False(uiButton.GetComponent<Button>().enabled || drag.enabled);
-
-		Scene.Tap(pad);
-		Assert.Null(pad.GetComponent<tk2dButton>());
-		Engine.Run(1);
-		Assert.Equal(0.81f, pad.GetComponent<BoxCollider2D>().size.x);
-
 		uiLock.WatchVideoCaller();
 		Engine.Step();
 		Assert.True(uiButton.GetComponent<Button>().enabled);

@@ -59,14 +59,14 @@ public class OddOneTests
 	}
 
 	[Fact]
-	public void GameOverKeepsTheHigherScoreAndATapReturnsToSelection()
+	public void GameOverKeepsTheHigherScoreATapReturnsToSelectionAndTheNextRoundStartsAfresh()
 	{
-		Round(0.03f, "LabourRoom");
+		Round(0.05f, "LabourRoom");
 		Assert.Equal(5, CCAppController.Fhighscore);
-		CCAppController.Fscore = 3;
+		CCAppController.Fscore = 2;
 		GameObject timeOver = GameObject.Find("timer").GetComponent<FTimer>().timeOver;
 		ChartBoostGeneric ad = GameObject.Find("AdCallerCMain").GetComponent<ChartBoostGeneric>();
-		Engine.Step();
+		Scene.Tap(Find("odd"));
 		Assert.True(timeOver.activeSelf);
 		Input.Press(Camera.main.WorldToScreenPoint(timeOver.transform.position));
 		Engine.Step();
@@ -74,5 +74,8 @@ public class OddOneTests
 		Assert.True(ad.enabled);
 		Assert.Equal(new string[] { "3", "5" }, Engine.Labels.FindAll(delegate(string label) { return label != "00"; }));
 		Assert.Equal(2, Application.loadedLevel);
+		Round(8, "LabourRoom");
+		Scene.Tap(Find("odd"));
+		Assert.Equal(1, CCAppController.Fscore);
 	}
 }

@@ -151,6 +151,11 @@ public class ProcedureTests
 		mouth.ObjectToBeActivate = Scene.Hidden("glass");
 		mouth.SugarIndiactor = Scene.Part("sugarIndicator");
 		mouth.SugarIndiactor.GetComponent<SpriteRenderer>().enabled = true;
+		collisionDetector_Telrara arm = Scene.Add<collisionDetector_Telrara>("arm", -3, 2);
+		arm.GetComponent<Collider2D>().isTrigger = true;
+		arm.msg = "ouch";
+		arm.waitTime = 1;
+		Drag_object needle = Scene.Tool("needle", -3);
 		Drag_object glass = Scene.Tool("glassTool", 3);
 		collisionDetectorHa hand = Scene.Add<collisionDetectorHa>("hand", 3, 2);
 		hand.GetComponent<Collider2D>().isTrigger = true;
@@ -162,6 +167,10 @@ public class ProcedureTests
 		Assert.False(spoon.gameObject.activeSelf || mouth.gameObject.activeSelf);
 		Assert.True(mouth.ObjectToBeActivate.activeSelf);
 		Assert.False(mouth.SugarIndiactor.GetComponent<SpriteRenderer>().enabled);
+		Engine.Run(1.05f);
+		Assert.Same(mom.lips[0], lips.sprite);
+		Scene.Drop(needle, arm);
+		Assert.Same(mom.lips[(int)LipAnim.Ouch], lips.sprite);
 		Engine.Run(1.05f);
 		Assert.Same(mom.lips[0], lips.sprite);
 

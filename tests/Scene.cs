@@ -19,7 +19,7 @@ public static class Scene
 		CCAppController.backScreen = CCAppController.gameOver = CCAppController.chartBoostShow = false;
 		CCAppController.Ctimeover = CCAppController.Cbombing = CCAppController.Ftimeover = false;
 		CCAppController.volume = true;
-		CCAppController.Cscore = CCAppController.Chighscore = CCAppController.Fscore = CCAppController.Fhighscore = CCAppController.FnoOfGames = 0;
+		CCAppController.Cscore = CCAppController.Chighscore = CCAppController.Fhighscore = CCAppController.FnoOfGames = 0;
 		DProjectManager.isReplay = false;
 		DProjectManager.requiredScore = 500;
 		ProjectManager.isFromGamePlay = ProjectManager.BackButton = false;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -72,6 +73,9 @@ public class SurgeryTests
 		Sucking_script_f suction = Scene.Add<Sucking_script_f>("blood", 0, -1);
 		suction.msg = "blood1";
 		suction.blood1 = Scene.Part("blood1");
+		suction.blood2 = Scene.Part("blood2");
+		suction.blood3 = Scene.Part("blood3");
+		suction.blood4 = Scene.Part("blood4");
 		suction.Suck_toolIcon = Scene.Add("suckIcon");
 		suction.Suck_tool = Scene.Hidden("suckTool");
 		suction.secondLayer = Scene.Add("secondLayer");
@@ -79,6 +83,13 @@ public class SurgeryTests
 		GameObject[] suctionPackets = Scene.Packets();
 		suction.CurrentPacket = suctionPackets[0];
 		suction.nextPacket = suctionPackets[1];
+		List<Component> spots = new List<Component> { suction };
+		for (int i = 2; i <= 4; i++)
+		{
+			Sucking_script_f spot = ((GameObject)Object.Instantiate(suction.gameObject, new Vector3(2 * i - 6, 3.5f, 0), Quaternion.identity)).GetComponent<Sucking_script_f>();
+			spot.msg = "blood" + i;
+			spots.Add(spot);
+		}
 		Scene.Open();
 		Scene.Tap(stitches[0]);
 		Assert.True(thread.activeSelf);
@@ -94,9 +105,9 @@ public class SurgeryTests
 		Scene.Tap(suction);
 		Assert.True(suction.Suck_tool.activeSelf);
 		Assert.False(suction.Suck_toolIcon.activeSelf);
-		for (int i = 0; i < 4; i++)
-			Scene.Drop(needle, suction);
-		Assert.Equal(4, suction.blood1.GetComponent<Animator>().triggers.Count);
+		foreach (Component spot in spots)
+			Scene.Drop(needle, spot);
+		Assert.Equal("moveNext3", suction.blood4.GetComponent<Animator>().triggers[0]);
 		Engine.Run(1.4f);
 		Assert.True(suctionPackets[0].activeSelf);
 		Engine.Run(0.2f);

@@ -3,6 +3,7 @@
 // scene loads) and the host's part (Reset, Step, Run, Prefab, Tap, the build list and scene builders,
 // the last URL opened, whether Quit was asked, the labels drawn).
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -335,8 +336,9 @@ namespace UnityEngine
             return found;
         }
 
-        // Calls a message by name, of any visibility, looked up through the class and its bases.
-        // An exception is logged and the frame goes on, as in Unity.
+        // Calls a message by name, of any visibility, looked up through the class and its bases; one
+        // that returns an IEnumerator runs as a coroutine. An exception is logged and the frame goes
+        // on, as in Unity.
         internal static bool Call(MonoBehaviour behaviour, string method, object value)
         {
             MethodInfo info = Method(behaviour.GetType(), method);
@@ -344,7 +346,9 @@ namespace UnityEngine
                 return false;
             try
             {
-                info.Invoke(behaviour, info.GetParameters().Length == 0 ? null : new object[] { value });
+                IEnumerator routine = info.Invoke(behaviour, info.GetParameters().Length == 0 ? null : new object[] { value }) as IEnumerator;
+                if (routine != null)
+                    behaviour.StartCoroutine(routine);
             }
             catch (TargetInvocationException e)
             {
