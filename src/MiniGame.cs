@@ -136,7 +136,7 @@ public class MiniGame : MonoBehaviour
 
     public void WatchVideoCaller()
     {
-        if (GameObject.Find("WatchVideoHandler").activeInHierarchy)
+        if (GameObject.Find("WatchVideoHandler") != null && GameObject.Find("WatchVideoHandler").activeInHierarchy)
         {
             Debug.LogError("WatchVideoCaller");
             PlayerPrefs.SetString("ObjectToFind", this.gameObject.name);

@@ -13,7 +13,8 @@ public class Stitches_Script_f : MonoBehaviour {
     static float count = 0;
     // Use this for initialization
     void Start () {
-	
+        // A new visit to the step starts from 0, as the count outlives the scene.
+        count = 0;
 	}
 	
 	// Update is called once per frame
@@ -28,16 +29,16 @@ public class Stitches_Script_f : MonoBehaviour {
 
     void OnCollisionEnter2D(Collision2D col)
     {
-        // Each msg "1" to "9" removes the scene object with the matching name; Find returns null
-        // if it is already gone.
+        // Each msg "1" to "9" removes the scene object with the matching name; a point whose
+        // layer is already gone counts no more.
         Stithches.SetActive(true);
+        if (GameObject.Find("stitches-layer" + msg) == null)
+            return;
 
         if (msg == "1")
         {
             Destroy(GameObject.Find("stitches-layer1"));
             ProjectManager.PlaySound(SoundName.stich);
-            // A repeat hit on the same point still increments, so the count can reach 9 before all
-            // layers are removed.
             count++;
         }
 

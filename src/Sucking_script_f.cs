@@ -20,7 +20,8 @@ public class Sucking_script_f : MonoBehaviour {
     static int count = 0;
 	// Use this for initialization
 	void Start () {
-	
+        // A new visit to the step starts from 0, as the count outlives the scene.
+        count = 0;
 	}
 	
 	// Update is called once per frame

@@ -56,7 +56,7 @@ public class WatchVideoHandler : MonoBehaviour
     }
     public void WatchVideoCaller()
     {
-        if (GameObject.Find("WatchVideoHandler").activeInHierarchy)
+        if (GameObject.Find("WatchVideoHandler") != null && GameObject.Find("WatchVideoHandler").activeInHierarchy)
         {
             PlayerPrefs.SetString("ObjectToFind", this.gameObject.name);
             GameObject.Find("WatchVideoHandler").GetComponent<WatchVieo>().SendMessage("ShowRewardedAd");

@@ -47,12 +47,11 @@ public class WatchVideoHandlerForUIButton : MonoBehaviour
     }
 
     /// <summary>
-    /// GameObject.Find only returns active objects, so if WatchVideoHandler is inactive this line
-    /// throws rather than skipping.
+    /// GameObject.Find only returns active objects, so an inactive WatchVideoHandler is skipped.
     /// </summary>
     public void WatchVideoCaller()
     {
-        if (GameObject.Find("WatchVideoHandler").activeInHierarchy)
+        if (GameObject.Find("WatchVideoHandler") != null && GameObject.Find("WatchVideoHandler").activeInHierarchy)
         {
             PlayerPrefs.SetString("ObjectToFind", this.gameObject.name);
             GameObject.Find("WatchVideoHandler").GetComponent<WatchVieo>().SendMessage("ShowRewardedAd");

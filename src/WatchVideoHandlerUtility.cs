@@ -57,7 +57,7 @@ public class WatchVideoHandlerUtility : MonoBehaviour
 
     public void WatchVideoCaller()
     {
-        if (GameObject.Find("WatchVideoHandler").activeInHierarchy)
+        if (GameObject.Find("WatchVideoHandler") != null && GameObject.Find("WatchVideoHandler").activeInHierarchy)
         {
             PlayerPrefs.SetString("ObjectToFind", this.gameObject.name);
             GameObject.Find("WatchVideoHandler").GetComponent<WatchVieo>().SendMessage("ShowRewardedAd");

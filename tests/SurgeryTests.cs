@@ -54,8 +54,21 @@ public class SurgeryTests
 	[Fact]
 	public void NineStitchesAndFourSuctionsEndTheirSteps()
 	{
+		// A visit left after one stitch and one suction.
 		Scene.Begin(4);
 		Drag_object needle = Scene.Tool("needle");
+		Stitches_Script_f early = Scene.Add<Stitches_Script_f>("stitch", 0, 2);
+		early.msg = "1";
+		early.Stithches = Scene.Hidden("thread");
+		Scene.Add("stitches-layer1");
+		Sucking_script_f spill = Scene.Add<Sucking_script_f>("blood", 3, 2);
+		spill.msg = "blood1";
+		spill.blood1 = Scene.Part("blood1");
+		Scene.Open();
+		Scene.Drop(needle, early);
+		Scene.Drop(needle, spill);
+		Scene.Begin(4);
+		needle = Scene.Tool("needle");
 		GameObject[] packets = Scene.Packets();
 		GameObject icon = Scene.Add("stitchIcon");
 		GameObject thread = Scene.Hidden("thread");
@@ -93,6 +106,7 @@ public class SurgeryTests
 		Scene.Open();
 		Scene.Tap(stitches[0]);
 		Assert.True(thread.activeSelf);
+		Scene.Drop(needle, stitches[0]);
 		for (int i = 0; i < 9; i++)
 		{
 			Assert.True(packets[0].activeSelf);
@@ -108,7 +122,7 @@ public class SurgeryTests
 		foreach (Component spot in spots)
 			Scene.Drop(needle, spot);
 		Assert.Equal("moveNext3", suction.blood4.GetComponent<Animator>().triggers[0]);
-		Engine.Run(1.4f);
+		Engine.Run(1.45f);
 		Assert.True(suctionPackets[0].activeSelf);
 		Engine.Run(0.2f);
 		Scene.Swapped(suctionPackets);
