@@ -13,9 +13,8 @@ public class CBombDestroy : MonoBehaviour {
 
     void Dest()
     {
-        GameObject obj = GameObject.Find("Timmer");
         // A zero timer makes CTimer end the round on its next FixedUpdate.
-        obj.GetComponent<CTimer>().timer = 0;
+        GameObject.Find("Timmer").GetComponent<CTimer>().timer = 0;
         CCAppController.Ctimeover = true;
         Destroy(gameObject);
     }

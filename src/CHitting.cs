@@ -6,9 +6,6 @@ public class CHitting : MonoBehaviour {
     public int characterType;
     public GameObject parent;
     Animator anim;
-    GameObject objectinstantiate; 
-
-    GameObject inst;
     public GameObject bomb;
     public GameObject charscore;
     public GameObject coinscore;
@@ -70,7 +67,7 @@ public class CHitting : MonoBehaviour {
                 Debug.LogError("Inside Character Type == 4");
                 DProjectManager.isReplay = true;
                 CCAppController.Cbombing = true;
-                objectinstantiate = (GameObject)Instantiate(bomb, transform.position, transform.rotation);
+                Instantiate(bomb, transform.position, transform.rotation);
                 gameObject.GetComponentInParent<CGeneratingObjects>().alreadyGenerate = false;
                 GetComponent<Renderer>().enabled = false;
                 Debug.LogError("Application Reloaded");
@@ -89,7 +86,7 @@ public class CHitting : MonoBehaviour {
                 CCAppController.Cscore = CCAppController.Cscore + 5;
                 character = true;
                 anim.SetTrigger("Scale");
-                inst = (GameObject)Instantiate(charscore, transform.position, transform.rotation);
+                Instantiate(charscore, transform.position, transform.rotation);
             }
             else if (characterType == 2 && !clock)
             {
@@ -99,14 +96,14 @@ public class CHitting : MonoBehaviour {
                 // that name.
                 GameObject obj2 = GameObject.Find("Timmer");
                 obj2.GetComponent<CTimer>().timer = obj2.GetComponent<CTimer>().timer + 2;
-                inst = (GameObject)Instantiate(time, transform.position, transform.rotation);
+                Instantiate(time, transform.position, transform.rotation);
             }
             else if (characterType == 3 && !coin)
             {
                 CCAppController.Cscore = CCAppController.Cscore + 20;
                 coin = true;
                 anim.SetTrigger("Scale");
-                inst = (GameObject)Instantiate(coinscore, transform.position, transform.rotation);
+                Instantiate(coinscore, transform.position, transform.rotation);
             }
         }
 	}

@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class FSpriteClick : MonoBehaviour
 {
-    GameObject spawner;
     /// <summary>
     /// Static, so one tap locks every tile until CallDestroy clears it half a second later.
     /// </summary>
@@ -45,7 +44,6 @@ public class FSpriteClick : MonoBehaviour
     void CallDestroy()
     {
         isClicked = false;
-        spawner = GameObject.Find("spawner");
-        spawner.GetComponent<FSpawner>().DestroyGameObjects();
+        GameObject.Find("spawner").GetComponent<FSpawner>().DestroyGameObjects();
     }
 }
