@@ -13,10 +13,6 @@ public class Drag_Cutter_f : MonoBehaviour {
     public GameObject blood_layer_Packet;
 
     Vector2 offset; //to handle the clicked offset
-    float x;
-    float y;
-    float z;
-
     public float moveAway = 1.5f;
     private float distance = 10;
 

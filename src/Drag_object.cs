@@ -7,10 +7,6 @@ public class Drag_object : MonoBehaviour
     public GameObject Partical;
 
     Vector2 offset; //to handle the clicked offset
-    float x;
-    float y;
-    float z;
-
     public float moveAway = 1.5f;
     private float distance = 10;
 

@@ -10,10 +10,6 @@ public class Marker_Script_f : MonoBehaviour {
     Vector2 offset; //to handle the clicked offset
     public GameObject indication;
 
-    float x;
-    float y;
-    float z;
-
     private float distance = 10;
 
     Vector3 initialPos = new Vector3(0f, 0f, 0f);

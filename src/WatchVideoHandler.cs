@@ -12,7 +12,6 @@ public class WatchVideoHandler : MonoBehaviour
     GameObject currTargetObject;
     string currMessageName;
 
-    BoxCollider2D coll;
     void Awake ()
     {
         // GetInt returns 0 for a missing key, so buttons stay locked until "RemoveAds" is set to a
