@@ -7,7 +7,7 @@ public class CGeneratingObjects : MonoBehaviour {
     public GameObject parent;
     Animator anim;
     int x;
-    int k;
+    int regularItems;
     [HideInInspector]
     public bool alreadyGenerate;
 
@@ -35,16 +35,16 @@ public class CGeneratingObjects : MonoBehaviour {
             parent.SetActive(true);
             // After six regular items the next one is index 3. Integer Random.Range(3, 4) always
             // returns 3.
-            if (k >= 6)
+            if (regularItems >= 6)
             {
                 x = Random.Range(3, 4);
                 objects[x].SetActive(true);
                 alreadyGenerate = true;
-                k = 0;
+                regularItems = 0;
             }
             else
             {
-                k++;
+                regularItems++;
                 // Regular items are indices 0 to 2.
                 x = Random.Range(0, 3);
                 objects[x].SetActive(true);

@@ -5,7 +5,7 @@ public class CTimer : MonoBehaviour {
     public GameObject timeOver;
     public float timer;
     public GUIStyle testFont;
-    string secondss;
+    string secondsText;
     public static string totalTime;
     public Vector2 timerPosition;
     bool GameEnd;
@@ -37,18 +37,18 @@ public class CTimer : MonoBehaviour {
         }
 
         int seconds = (int)timer;
-        secondss = seconds.ToString();
+        secondsText = seconds.ToString();
         // Pads to two digits: 7.9 s shows "07", and a slightly negative timer shows "00".
-        if(secondss.Length == 1)
+        if(secondsText.Length == 1)
         {
-            secondss = "0" + secondss;
+            secondsText = "0" + secondsText;
         }
     }
     
     void OnGUI()
     {
         testFont.fontSize = (int)CCAppController.getMWidth(65.0f);
-        totalTime = secondss;
+        totalTime = secondsText;
         GUI.Label(new Rect(CCAppController.getMWidth(timerPosition.x), CCAppController.getMHeight(timerPosition.y), 0.0f, 0.0f), totalTime, testFont);
     }
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Drag_Telrara : MonoBehaviour {
 
-	private Vector3 Initial_posoition;
+	private Vector3 initialPosition;
 	private Vector2 offset;
 	public float moveAway;
 	bool check = false;
@@ -21,7 +21,7 @@ public class Drag_Telrara : MonoBehaviour {
 				// while dragging.
 				offset = new Vector2 (gameObject.transform.position.x - Utility.getPositionVector2 ().x, gameObject.transform.position.y + moveAway - Utility.getPositionVector2 ().y);
 				check = true;
-				Initial_posoition = transform.position;
+				initialPosition = transform.position;
 				if(indicator!=null)
 				{
 					indicator.SetActive(false);
@@ -46,7 +46,7 @@ public class Drag_Telrara : MonoBehaviour {
 		if (Utility.getTouched_Phase2D (0) == TouchPhase.Ended && check) {
 			check = false;
 			// On release the object always snaps back to where the drag began.
-			transform.position = Initial_posoition;
+			transform.position = initialPosition;
 			if(spriteToChange.Length!=0)
 			{
 			GetComponent<SpriteRenderer>().sprite = spriteToChange[0];

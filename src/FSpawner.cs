@@ -11,13 +11,14 @@ public class FSpawner : MonoBehaviour
     private int noOfRows = 2;
     private int noOfColumns = 2;
     /// <summary>
-    /// inrow and ic are static and outlive scene loads. Update resets them on time-over.
+    /// spawnsSinceGrowth and growColumnsNext are static and outlive scene loads. Update resets them
+    /// on time-over.
     /// </summary>
-    private static bool ic;
+    private static bool growColumnsNext;
     /// <summary>
     /// Sixteen slots fit the largest grid, 4 by 4, which increaseSprites never exceeds.
     /// </summary>
-    private GameObject[] spritez = new GameObject[16];
+    private GameObject[] sprites = new GameObject[16];
     public GameObject[] character1;
     public GameObject[] character2;
     public GameObject[] character3;
@@ -34,7 +35,7 @@ public class FSpawner : MonoBehaviour
     private GameObject[] character=new GameObject[2];
     public System.Collections.ArrayList charList = new System.Collections.ArrayList();
 
-    private static int inrow=1;
+    private static int spawnsSinceGrowth=1;
 
     void Start()
     { 
@@ -83,11 +84,11 @@ public class FSpawner : MonoBehaviour
                 position = Camera.main.ScreenToWorldPoint(new Vector3(startX, startY, 10));
                 if (ran == p)
                 {
-                    spritez[p] = Instantiate(character[1], position, Quaternion.identity) as GameObject;
+                    sprites[p] = Instantiate(character[1], position, Quaternion.identity) as GameObject;
                 }
                 else
                 {
-                    spritez[p] = Instantiate(character[0], position, Quaternion.identity) as GameObject;
+                    sprites[p] = Instantiate(character[0], position, Quaternion.identity) as GameObject;
                 }
 
                 startX = startX + spriteWidth * 2;
@@ -101,9 +102,9 @@ public class FSpawner : MonoBehaviour
     public void DestroyGameObjects()
     {
 
-            for (int i = 0; i < spritez.Length; i++)
+            for (int i = 0; i < sprites.Length; i++)
             {
-                GameObject t = spritez[i];
+                GameObject t = sprites[i];
                 if (t != null)
                 {
                     Destroy(t);
@@ -126,17 +127,17 @@ public class FSpawner : MonoBehaviour
     {
         // Starting at 1, growth happens on the first call and then every second call, rows first:
         // 2x2, 3x2, 3x3, 4x3, 4x4.
-        inrow++;
-        if (inrow == 2)
+        spawnsSinceGrowth++;
+        if (spawnsSinceGrowth == 2)
         {
-            inrow = 0;
-            if (ic)
+            spawnsSinceGrowth = 0;
+            if (growColumnsNext)
             {
                 if (noOfColumns < 4)
                 {
                 noOfColumns++;
                 }
-                ic = false;
+                growColumnsNext = false;
                 
             }
             else
@@ -145,7 +146,7 @@ public class FSpawner : MonoBehaviour
                 {
                 noOfRows++;
                 }
-                ic=true;
+                growColumnsNext=true;
             }
         }
     }
@@ -156,8 +157,8 @@ public class FSpawner : MonoBehaviour
         // Runs every frame after time-over. With Ftimeover set, the call only clears tiles.
         if (CCAppController.Ftimeover)
         {
-            inrow = 1;
-            ic = false;
+            spawnsSinceGrowth = 1;
+            growColumnsNext = false;
             DestroyGameObjects();
         }
 

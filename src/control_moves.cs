@@ -8,44 +8,44 @@ public class control_moves : MonoBehaviour
     public GameObject moving_obj;
     public string msg;
     bool check;
-    Vector3 limitpos;
+    Vector3 step;
     public float speed =5f;
     void right()
     {
         // Step per frame is speed × deltaTime. With speed 5 at 50 fps that is 5 × 0.02 = 0.1
         // units.
-        limitpos = Vector3.right * speed * Time.deltaTime;
+        step = Vector3.right * speed * Time.deltaTime;
         // The bound is checked before stepping, so the object can pass 4.9 by up to one step. The
         // same holds for -4.8, 5.3 and -8.
         if (moving_obj.transform.position.x < 4.9f)
         {
 
-            moving_obj.transform.position += limitpos;
+            moving_obj.transform.position += step;
             print(moving_obj.transform.position.x);
         }
     }
     void left()
     {
-        limitpos = Vector3.left * speed * Time.deltaTime;
+        step = Vector3.left * speed * Time.deltaTime;
         if (moving_obj.transform.position.x > -4.8f)
         {
-            moving_obj.transform.position += limitpos;
+            moving_obj.transform.position += step;
         }
     }
     void up()
     {
-        limitpos = Vector3.up * speed * Time.deltaTime;
+        step = Vector3.up * speed * Time.deltaTime;
         if (moving_obj.transform.position.y < 5.3f)
         {
-            moving_obj.transform.position += limitpos;
+            moving_obj.transform.position += step;
         }
     }
     void down()
     {
-        limitpos = Vector3.down * speed * Time.deltaTime;
+        step = Vector3.down * speed * Time.deltaTime;
         if (moving_obj.transform.position.y > -8f)
         {
-            moving_obj.transform.position += limitpos;
+            moving_obj.transform.position += step;
         }
     }
     void Update()
