@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Part E: ads and purchases.
+// Ads and purchases.
 public class AdTests
 {
 	static void Ads()

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Part C: the C mini-game in CMainScene.
+// The C mini-game in CMainScene.
 public class MiniGameTests
 {
 	static MiniGame Game(string scene, bool replay = false, int removeAds = 0)

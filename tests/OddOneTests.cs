@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// Part D: the F mini-game, tap the odd tile.
+// The F mini-game, tap the odd tile.
 public class OddOneTests
 {
 	static FSpawner Round(float seconds, string savedScene)

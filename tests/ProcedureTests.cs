@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Part B: the procedure scenes.
+// The procedure scenes.
 public class ProcedureTests
 {
 	static void Near(Vector3 expected, Vector3 actual)

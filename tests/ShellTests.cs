@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Part A: the app shell.
+// The app shell.
 public class ShellTests
 {
 	[Fact]
@@ -122,7 +122,7 @@ public class ShellTests
 	}
 }
 
-// Part A: scene selection, locks, screen shape and back.
+// Scene selection, locks, screen shape and back.
 public class SelectionTests
 {
 	[Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Part B: layers, stitches, suction, the check-up chain, the delivery and the scene's end.
+// Layers, stitches, suction, the check-up chain, the delivery and the scene's end.
 public class SurgeryTests
 {
 	[Fact]
